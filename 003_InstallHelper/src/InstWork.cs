@@ -49,8 +49,7 @@ namespace InstallHelper {
 
         private static String InstallFolder() {
             // The DLLs are expected to sit in the same folder as this installer assembly.
-            string path = typeof(InstWork).Assembly.Location;
-            return Path.GetDirectoryName(path);
+            return Path.GetDirectoryName(typeof(InstWork).Assembly.Location);
         }
 
         private static void RegAsm(string filename, string parameters) {
